@@ -336,25 +336,25 @@ namespace FDPrinter.Core
           case CFDPrinterOptions.ESortType.FileDate:
             // The sort applies only within this directory, since each directory is printed as its
             // own block.
-            if (dpo.SortOrder == CFDPrinterOptions.ESortOrder.Ascending)
+            if (dpo.SortOrder == CFDPrinterOptions.ESortOrder.Asc)
               liFoundFiles.Sort(delegate(FileInfo fi1, FileInfo fi2) { return fi1.CreationTime.CompareTo(fi2.CreationTime); });
             else
               liFoundFiles.Sort(delegate(FileInfo fi1, FileInfo fi2) { return fi2.CreationTime.CompareTo(fi1.CreationTime); });
             break;
           case CFDPrinterOptions.ESortType.FileName:
-            if (dpo.SortOrder == CFDPrinterOptions.ESortOrder.Ascending)
+            if (dpo.SortOrder == CFDPrinterOptions.ESortOrder.Asc)
               liFoundFiles.Sort(delegate(FileInfo fi1, FileInfo fi2) { return fi1.Name.CompareTo(fi2.Name); });
             else
               liFoundFiles.Sort(delegate(FileInfo fi1, FileInfo fi2) { return fi2.Name.CompareTo(fi1.Name); });
             break;
           case CFDPrinterOptions.ESortType.FileSize:
-            if (dpo.SortOrder == CFDPrinterOptions.ESortOrder.Ascending)
+            if (dpo.SortOrder == CFDPrinterOptions.ESortOrder.Asc)
               liFoundFiles.Sort(delegate(FileInfo fi1, FileInfo fi2) { return fi1.Length.CompareTo(fi2.Length); });
             else
               liFoundFiles.Sort(delegate(FileInfo fi1, FileInfo fi2) { return fi2.Length.CompareTo(fi1.Length); });
             break;
           case CFDPrinterOptions.ESortType.FileExtension:
-            if (dpo.SortOrder == CFDPrinterOptions.ESortOrder.Ascending)
+            if (dpo.SortOrder == CFDPrinterOptions.ESortOrder.Asc)
               liFoundFiles.Sort(delegate(FileInfo fi1, FileInfo fi2) { return fi1.Extension.CompareTo(fi2.Extension); });
             else
               liFoundFiles.Sort(delegate(FileInfo fi1, FileInfo fi2) { return fi2.Extension.CompareTo(fi1.Extension); });
@@ -490,13 +490,13 @@ namespace FDPrinter.Core
           switch (_dpo.SortType)
           {
             case CFDPrinterOptions.ESortType.FileDate:
-              if (_dpo.SortOrder == CFDPrinterOptions.ESortOrder.Ascending)
+              if (_dpo.SortOrder == CFDPrinterOptions.ESortOrder.Asc)
                 liFoundFiles.Sort(delegate(FileInfo fi1, FileInfo fi2) { return fi1.CreationTime.CompareTo(fi2.CreationTime); });
               else
                 liFoundFiles.Sort(delegate(FileInfo fi1, FileInfo fi2) { return fi2.CreationTime.CompareTo(fi1.CreationTime); });
               break;
             case CFDPrinterOptions.ESortType.FileName:
-              if (_dpo.SortOrder == CFDPrinterOptions.ESortOrder.Ascending)
+              if (_dpo.SortOrder == CFDPrinterOptions.ESortOrder.Asc)
               {
                 // When paths are printed, sorting uses the full path, so files stay grouped by
                 // directory the way they appear.
@@ -514,13 +514,13 @@ namespace FDPrinter.Core
               }
               break;
             case CFDPrinterOptions.ESortType.FileSize:
-              if (_dpo.SortOrder == CFDPrinterOptions.ESortOrder.Ascending)
+              if (_dpo.SortOrder == CFDPrinterOptions.ESortOrder.Asc)
                 liFoundFiles.Sort(delegate(FileInfo fi1, FileInfo fi2) { return fi1.Length.CompareTo(fi2.Length); });
               else
                 liFoundFiles.Sort(delegate(FileInfo fi1, FileInfo fi2) { return fi2.Length.CompareTo(fi1.Length); });
               break;
             case CFDPrinterOptions.ESortType.FileExtension:
-              if (_dpo.SortOrder == CFDPrinterOptions.ESortOrder.Ascending)
+              if (_dpo.SortOrder == CFDPrinterOptions.ESortOrder.Asc)
                 liFoundFiles.Sort(delegate(FileInfo fi1, FileInfo fi2) { return fi1.Extension.CompareTo(fi2.Extension); });
               else
                 liFoundFiles.Sort(delegate(FileInfo fi1, FileInfo fi2) { return fi2.Extension.CompareTo(fi1.Extension); });
