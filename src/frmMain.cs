@@ -113,7 +113,8 @@ namespace FDPrinter
                         worker.ThreadEnding += new EventHandler<ThreadEndingEventArgs>(oWorker_ThreadEnding);
 
                         /* start search and show wait-dialog until its finished... */
-                        Thread thread = worker.StartThread();
+                        Thread thread = null;
+                        dlgWait.Shown += delegate { thread = worker.StartThread(); };
                         // ShowDialog blocks until the worker closes the dialog or the user
                         // cancels; any result other than OK is treated as cancel.
                         DialogResult dr = dlgWait.ShowDialog();

@@ -16,8 +16,8 @@ namespace FDPrinter {
     }
 
     /// <summary>
-    /// The setter may be called from a worker thread; it posts the change to the UI thread with
-    /// BeginInvoke and returns without waiting.
+    /// The setter may be called from a worker thread; it hands the change to the UI thread with
+    /// Invoke and waits until it is done.
     /// </summary>
     public string WorkingPath {
       get { return this.lblWorkingPathText.Text; }
@@ -29,7 +29,7 @@ namespace FDPrinter {
                         this.lblWorkingPathText.Text = value;
                     };
 
-                    this.BeginInvoke(update);
+                    this.Invoke(update);
                     return;
                  }
 

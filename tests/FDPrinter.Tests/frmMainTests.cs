@@ -15,6 +15,11 @@ namespace FDPrinter.Tests
             return (T)oObj.GetType().GetField(sName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(oObj);
         }
 
+        internal static object Call(object oObj, string sName, params object[] oaArgs)
+        {
+            return oObj.GetType().GetMethod(sName, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oObj, oaArgs);
+        }
+
         [Fact]
         public void StartShowsResourcesListsAndVersion()
         {
