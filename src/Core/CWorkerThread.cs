@@ -173,6 +173,9 @@ namespace FDPrinter.Core
       {
         if (_frmWaitDlg != null)
           _frmWaitDlg.DialogResult = DialogResult.Cancel;
+        // Without this the abort is raised again at the end of the handler and the report below
+        // is never closed.
+        Thread.ResetAbort();
       }
       catch (Exception)
       {
