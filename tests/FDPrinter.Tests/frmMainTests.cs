@@ -19,6 +19,11 @@ namespace FDPrinter.Tests
             return (T)oObj.GetType().GetField(sName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(oObj);
         }
 
+        private static void SetField(object oObj, string sName, object oValue)
+        {
+            oObj.GetType().GetField(sName, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(oObj, oValue);
+        }
+
         internal static object Call(object oObj, string sName, params object[] oaArgs)
         {
             return oObj.GetType().GetMethod(sName, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oObj, oaArgs);
@@ -95,7 +100,7 @@ namespace FDPrinter.Tests
             settings.XmlResolver = null;
             using (XmlReader reader = XmlReader.Create(sFileName, settings))
             {
-                frm.GetType().GetField("_dpo", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, new XmlSerializer(typeof(CFDPrinterOptions)).Deserialize(reader));
+                SetField(frm, "_dpo", new XmlSerializer(typeof(CFDPrinterOptions)).Deserialize(reader));
             }
             Call(frm, "SetOptionsInGUI");
         }
@@ -145,7 +150,7 @@ namespace FDPrinter.Tests
                 {
                     Field<TextBox>(frm, "tbRootFolder").Text = "/data";
                     Assert.ThrowsAny<Exception>(() => LoadOptions(frm, sFileName));
-                    frm.GetType().GetField("_dpo", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, new CFDPrinterOptions());
+                    SetField(frm, "_dpo", new CFDPrinterOptions());
                     Call(frm, "SetOptionsInGUI");
                     Assert.Equal(string.Empty, Field<TextBox>(frm, "tbRootFolder").Text);
                     Assert.True(Field<CheckBox>(frm, "cbPrintPathName").Checked);
