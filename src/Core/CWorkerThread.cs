@@ -177,10 +177,15 @@ namespace FDPrinter.Core
         // is never closed.
         Thread.ResetAbort();
       }
-      catch (Exception)
+      catch (Exception ex)
       {
+        // Shown over the wait dialog before it closes, so a report that could not be written is
+        // not taken for a cancel.
         if (_frmWaitDlg != null)
+        {
+          _frmWaitDlg.Invoke((MethodInvoker)delegate { MessageBox.Show(_frmWaitDlg, ex.Message, "exception", MessageBoxButtons.OK, MessageBoxIcon.Hand); });
           _frmWaitDlg.DialogResult = DialogResult.Cancel;
+        }
       }
 
       // Runs after both the normal and the failure path, so the partly written report is still
@@ -214,8 +219,9 @@ namespace FDPrinter.Core
         else
           br = false;
       }
-      catch (Exception)
+      catch (Exception ex)
       {
+        _sbErrorlist.Append(ex.Message + Environment.NewLine);
       }
 
       return br;
@@ -233,8 +239,8 @@ namespace FDPrinter.Core
 
       List<FileInfo> liFoundFiles = new List<FileInfo>();
 
-      // Requires a wait dialog: a null dialog throws here, and the catch below records it as an
-      // error for this directory.
+      // Requires a wait dialog: a null dialog throws here, and the caller's catch records it as an
+      // error.
       _frmWaitDlg.WorkingPath = dir.FullName;
 
       try
@@ -607,8 +613,9 @@ namespace FDPrinter.Core
         else
           br = false;
       }
-      catch (Exception)
+      catch (Exception ex)
       {
+        _sbErrorlist.Append(ex.Message + Environment.NewLine);
       }
 
       return br;
