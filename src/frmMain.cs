@@ -295,6 +295,8 @@ namespace FDPrinter
                 // (possible with shell execute reusing a process).
                 result = proc.Id;
             }
+            // Releases only the process handle; the started program keeps running.
+            proc.Dispose();
             return result;
         }
 

@@ -8,9 +8,11 @@ namespace FDPrinter.Helper
   {
     public static string GetDescription(Enum val)
     {
-      // Looks up the enum member's field by its name, so a value that matches no single named
-      // member (such as a combined flags value) finds no field.
+      // Looks up the enum member's field by its name; a value that matches no single named member
+      // (such as a combined flags value) finds no field and is returned as its name.
       FieldInfo fi = val.GetType().GetField(val.ToString());
+      if (fi == null)
+        return val.ToString();
 
       // Only the first DescriptionAttribute is used; without one, the member name is returned as
       // is.

@@ -20,8 +20,8 @@ namespace FDPrinter.Helper
             // http://msdn.microsoft.com/en-us/library/bb727091.aspx
 
             string netPath = string.Empty;
-            RegistryKey rk = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\.NETFramework");
-            if (rk != null) netPath = rk.GetValue("InstallRoot").ToString();
+            using (RegistryKey rk = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\.NETFramework"))
+                if (rk != null) netPath = rk.GetValue("InstallRoot").ToString();
             return netPath;
         }
 
