@@ -22,18 +22,12 @@ namespace FDPrinter {
     public string WorkingPath {
       get { return this.lblWorkingPathText.Text; }
       set {
-                MethodInvoker update = null;
-                if (this.lblWorkingPathText.InvokeRequired) {
-                  if(update==null)
-                    update=delegate{
-                        this.lblWorkingPathText.Text = value;
-                    };
+        if (this.lblWorkingPathText.InvokeRequired) {
+          this.Invoke((MethodInvoker)delegate { this.lblWorkingPathText.Text = value; });
+          return;
+        }
 
-                    this.Invoke(update);
-                    return;
-                 }
-
-          this.lblWorkingPathText.Text = value;
+        this.lblWorkingPathText.Text = value;
       }
     }
 
