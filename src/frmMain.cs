@@ -39,28 +39,28 @@ namespace FDPrinter
             }
             // Setting index 0 here assumes every enum has at least one member; an empty enum would
             // throw.
-            cbSeparatorChar.SelectedIndex = (int)0;
+            cbSeparatorChar.SelectedIndex = 0;
 
             cbSortType.Items.Clear();
             foreach (CFDPrinterOptions.ESortType member in Enum.GetValues(typeof(CFDPrinterOptions.ESortType)))
             {
                 cbSortType.Items.Add(CEnumConverter.GetDescription(member));
             }
-            cbSortType.SelectedIndex = (int)0;
+            cbSortType.SelectedIndex = 0;
 
             cbSortOrder.Items.Clear();
             foreach (CFDPrinterOptions.ESortOrder member in Enum.GetValues(typeof(CFDPrinterOptions.ESortOrder)))
             {
                 cbSortOrder.Items.Add(CEnumConverter.GetDescription(member));
             }
-            cbSortOrder.SelectedIndex = (int)0;
+            cbSortOrder.SelectedIndex = 0;
 
             cbCompareDateType.Items.Clear();
             foreach (CFDPrinterOptions.ECompareDateType member in Enum.GetValues(typeof(CFDPrinterOptions.ECompareDateType)))
             {
                 cbCompareDateType.Items.Add(CEnumConverter.GetDescription(member));
             }
-            cbCompareDateType.SelectedIndex = (int)0;
+            cbCompareDateType.SelectedIndex = 0;
 
             cbOutputFileFormat.Items.Clear();
             foreach (CFDPrinterOptions.EOutputFileFormat member in Enum.GetValues(typeof(CFDPrinterOptions.EOutputFileFormat)))
@@ -69,7 +69,7 @@ namespace FDPrinter
             }
             // Setting the index raises cbOutputFileFormat_SelectedIndexChanged, which enables or
             // disables the tab and header checkboxes for the starting format.
-            cbOutputFileFormat.SelectedIndex = (int)0;
+            cbOutputFileFormat.SelectedIndex = 0;
         }
         #endregion
 
